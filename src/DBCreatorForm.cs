@@ -108,7 +108,7 @@ namespace MosaicDotNet
             {
                 var dlg = new SaveFileDialog();
                 dlg.DefaultExt = "idb";
-                dlg.Filter = "Mosaic.net Bild Datenbanken (*.idb)|*.idb|Alle Dateien (*.*)|*.*)";
+                dlg.Filter = "Mosaic.net Bild Datenbanken (*.idb)|*.idb|Alle Dateien (*.*)|*.*";
                 dlg.FilterIndex = 0;
 
                 // Creation is refused until a search has found at least one image.
