@@ -87,13 +87,10 @@ namespace MosaicDotNet
             catch (System.IO.DirectoryNotFoundException)
             {
                 MessageBox.Show("Das gewählte Verzeichnis ist nicht vorhanden. Bitte wählen Sie ein anderes.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // Rethrown after the message, so the error still leaves the handler.
-                throw;
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Ein Fehler ist aufgetreten.\r\n\r\n " + ex.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                throw;
             }
         }
 
@@ -156,9 +153,10 @@ namespace MosaicDotNet
 
                             tempImageInfo = new ImageInfo((string)sellected);
 
-                            // Image.FromFile is copied into a new Bitmap; only that copy is
-                            // disposed by the using block.
-                            using (Bitmap tempBitmap = new Bitmap(Image.FromFile(tempImageInfo.Path)))
+                            // Image.FromFile is copied into a new Bitmap; the using blocks
+                            // dispose both.
+                            using (Image tempImage = Image.FromFile(tempImageInfo.Path))
+                            using (Bitmap tempBitmap = new Bitmap(tempImage))
                             {
                                 // Images under 40 pixels on either side are skipped and never
                                 // added to the library. At quality 10 a quarter of a 40x40 image
@@ -179,8 +177,8 @@ namespace MosaicDotNet
                                 }
                                 else
                                 {
-                                    // continue leaves the using block, so the bitmap is still
-                                    // disposed before the next item.
+                                    // continue leaves the using blocks, so both images are
+                                    // still disposed before the next item.
                                     continue;
                                 }
                             }
@@ -201,7 +199,6 @@ namespace MosaicDotNet
                 MessageBox.Show("Eine im Suchdurchlauf gefundene Datei kann nicht gelesen werden." + 
                     "Bitte sichern Sie, dass kein anderes Programm auf die Dateien zugreift oder starten Sie einen neuen Suchlauf.\r\n\r\n" +
                     "  Nähere Informationen:\r\n" + ex.Message + "\r\n" + ex.Data, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                throw;
             }
             catch (Exception ex)
             {

@@ -61,6 +61,11 @@ namespace MosaicDotNet.Tests
                 Search(form);
                 Assert.Contains(Path.Combine(_dir, "sub", "d.gif"), list.Items.Cast<string>());
                 Assert.Equal("3 Bild(er) gefunden", Ui.Field<KryptonLabel>(form, "searchStatusLabel").Text);
+
+                // A folder removed while the dialog is open is reported, and the error stays in the form.
+                Environment.SetEnvironmentVariable("XDG_PICTURES_DIR", Path.Combine(_dir, "sub"));
+                var dialogs = Ui.Click(Ui.Field<KryptonButton>(form, "searchImagesButton"), folder => { Directory.Delete(Path.Combine(_dir, "sub"), true); Ui.Accept(folder); });
+                Assert.Equal("Das gewählte Verzeichnis ist nicht vorhanden. Bitte wählen Sie ein anderes.", Ui.Message(dialogs.Last()));
             });
         }
 
@@ -97,17 +102,25 @@ namespace MosaicDotNet.Tests
             SaveImage("tall.png", 41, 60, Color.White, Color.Black, Color.Aqua, Color.Fuchsia);
             SaveImage("small.png", 30, 30, Color.Red, Color.Lime, Color.Blue, Color.Yellow);
             SaveImage("unchecked.png", 40, 40, Color.Red, Color.Lime, Color.Blue, Color.Yellow);
+            SaveImage("gone.png", 40, 40, Color.Red, Color.Lime, Color.Blue, Color.Yellow);
             string database = Path.Combine(_dir, "bilder.idb");
+            Action<Form> saveAs = save =>
+            {
+                Ui.Controls(save).OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = database;
+                Ui.Accept(save);
+            };
             WithCreator(form =>
             {
+                var create = Ui.Field<KryptonButton>(form, "createDBButton");
+                // A listed image deleted before creation is reported, and a new search lets the user retry.
+                Search(form);
+                File.Delete(Path.Combine(_dir, "gone.png"));
+                Assert.StartsWith("Eine im Suchdurchlauf gefundene Datei kann nicht gelesen werden.", Ui.Message(Ui.Click(create, saveAs).Last()));
+
                 Search(form);
                 var list = Ui.Field<CheckedListBox>(form, "foundImagesListBox");
                 list.SetItemChecked(list.Items.IndexOf(Path.Combine(_dir, "unchecked.png")), false);
-                var dialogs = Ui.Click(Ui.Field<KryptonButton>(form, "createDBButton"), save =>
-                {
-                    Ui.Controls(save).OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = database;
-                    Ui.Accept(save);
-                });
+                var dialogs = Ui.Click(create, saveAs);
                 Assert.Equal("Datenbank wurde erstellt!\r\n\r\nEs wurden 2 Bilder hinzugefügt. ", Ui.Message(dialogs.Last()));
             });
             var images = XDocument.Load(database).Root.Elements().ToDictionary(image => Path.GetFileName((string)image.Attribute("Path")));
