@@ -53,8 +53,8 @@ namespace MosaicDotNet
 
                     foreach (FileInfo file in files)
                     {
-                        // Files with no extension are skipped here, as Remove(0, 1) strips the
-                        // leading dot.
+                        // Files with no extension are skipped; Remove(0, 1) strips the leading
+                        // dot.
                         if (file.Extension != "")
                         {
                             splittedExtension = file.Extension.Remove(0, 1).ToLower();
